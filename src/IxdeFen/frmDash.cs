@@ -168,7 +168,6 @@ namespace IxdeFen
     {
       if (connected)
       {
-        readflash = true;
         txtStatus.Text = @"reading flash";
         using (SaveFileDialog dlg = new SaveFileDialog())
         {
@@ -178,6 +177,7 @@ namespace IxdeFen
           if (dlg.ShowDialog(this) == DialogResult.OK)
           {
             _activeFileName = dlg.FileName;
+            readflash = true;
           }
         }
       }
@@ -235,11 +235,11 @@ namespace IxdeFen
       _sp = new SerialPort((String)e.Argument, 115200, Parity.None, 8, StopBits.One);
       _sp.NewLine = Encoding.ASCII.GetString(new byte[] { 0x90, 0xEB, 0xEB, 0x90 });
       _sp.Open();
-      _sp.DataReceived += new SerialDataReceivedEventHandler(comPort_DataReceived);
 
       BackgroundWorker worker = sender as BackgroundWorker;
       while (!worker.CancellationPending)
       {
+        if (_sp.BytesToRead > 0) comPort_DataReceived(_sp, null);
 
         //check for pending 10hz packets to display
         if (_pd.TenHzPackets.Count >= 1)
@@ -300,7 +300,6 @@ namespace IxdeFen
       } //end while
 
       //upon cancelation restore state for subsequent runs
-      _sp.DataReceived -= new SerialDataReceivedEventHandler(comPort_DataReceived);
       _sp.DiscardInBuffer();
       _sp.DiscardOutBuffer();
       _sp.Close();
