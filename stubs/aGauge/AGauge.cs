@@ -95,9 +95,9 @@ namespace aGauge
             return new PointF(Center.X + (float)(radius * Math.Cos(rad)), Center.Y + (float)(radius * Math.Sin(rad)));
         }
 
-        static void DrawArc(Graphics g, Pen pen, Point center, float radius, float start, float sweep)
+        void DrawArc(Graphics g, Pen pen, float radius, float start, float sweep)
         {
-            g.DrawArc(pen, center.X - radius, center.Y - radius, 2 * radius, 2 * radius, start, sweep);
+            g.DrawArc(pen, Center.X - radius, Center.Y - radius, 2 * radius, 2 * radius, start, sweep);
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -117,14 +117,14 @@ namespace aGauge
                     float width = RangesOuterRadius[i] - RangesInnerRadius[i];
                     using (Pen pen = new Pen(RangesColor[i], width))
                     {
-                        DrawArc(g, pen, Center, RangesInnerRadius[i] + width / 2, start, end - start);
+                        DrawArc(g, pen, RangesInnerRadius[i] + width / 2, start, end - start);
                     }
                 }
             }
 
             using (Pen pen = new Pen(BaseArcColor, BaseArcWidth))
             {
-                DrawArc(g, pen, Center, BaseArcRadius, BaseArcStart, BaseArcSweep);
+                DrawArc(g, pen, BaseArcRadius, BaseArcStart, BaseArcSweep);
             }
 
             if (ScaleLinesMajorStepValue > 0)
