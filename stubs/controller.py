@@ -3,7 +3,7 @@
 
 It opens a pty, links it at /dev/serial/by-id/usb-DORNENIX_Anteater-if00 (the link goes when it
 exits) and speaks the controller's protocol: every 100 ms the header 90 EB EB 90 and a 10 Hz packet
-(10, mph, TPS); "^S" keeps the 255 tune bytes that follow and skips the 3-byte end mark after them;
+(10, mph, TPS); "^S" keeps the 255 tune bytes that follow and logs the 3-byte end mark after them;
 "^R" answers the header, 0xFC and the kept bytes (all zero before any write); other bytes are passed over.
 
 Usage: controller.py MPH TPS
@@ -59,7 +59,7 @@ def main():
                     if len(incoming) == TUNE_LENGTH + END_MARK_LENGTH:
                         tune = bytes(incoming[:TUNE_LENGTH])
                         receiving = False
-                        print("tune written", flush=True)
+                        print("tune written, end mark " + incoming[TUNE_LENGTH:].hex(" "), flush=True)
                     continue
                 command = (command + bytes([b]))[-2:]
                 if command == b"^S":

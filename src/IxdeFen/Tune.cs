@@ -198,6 +198,9 @@ namespace IxdeFen
                 _dtTune1 = ds.Tables["Tune1"];
                 _dtTune2 = ds.Tables["Tune2"];
                 _dtTune3 = ds.Tables["Tune3"];
+                _dtTune1.ColumnChanging += new DataColumnChangeEventHandler(_dtTune_FieldChanging);
+                _dtTune2.ColumnChanging += new DataColumnChangeEventHandler(_dtTune_FieldChanging);
+                _dtTune3.ColumnChanging += new DataColumnChangeEventHandler(_dtTune_FieldChanging);
             }
             if (bld == 4322)
             {
@@ -591,6 +594,7 @@ namespace IxdeFen
 
             for (int i = 1; i <= 3; i++)
             {
+                Tune(i).ColumnChanging -= new DataColumnChangeEventHandler(_dtTune_FieldChanging);
                 for (int a = 0; a < Tune(i).Rows.Count; a++)
                 {
                     foreach (DataColumn col in Tune(i).Columns)
@@ -599,6 +603,7 @@ namespace IxdeFen
                             Tune(i).Rows[a][col.Ordinal] = packedtune[cntr++];
                     }
                 }
+                Tune(i).ColumnChanging += new DataColumnChangeEventHandler(_dtTune_FieldChanging);
             }
             return "";
         }

@@ -35,6 +35,8 @@ namespace IxdeFen.Tests
         {
             var written = new TuneData();
             written.Tune2.Rows[3]["50"] = 70;
+            written.Tune1.Rows[1]["0"] = 60; // Lock, then Unlock above the new table's Lock
+            written.Tune1.Rows[0]["0"] = 50;
             written.Pressure12 = 60;
             byte[] packed = written.getPackedTune();
 

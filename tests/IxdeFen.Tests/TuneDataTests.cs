@@ -22,6 +22,9 @@ namespace IxdeFen.Tests
             Assert.Equal("45", loaded.Tune3.Rows[5]["90"].ToString());
             Assert.Equal(3.73, loaded.gearRatio);
             Assert.Equal(designed.getPackedTune(), loaded.getPackedTune());
+
+            loaded.Tune1.Rows[1]["0"] = 300; // Lock, still held to the rules after loading
+            Assert.Equal("255", loaded.Tune1.Rows[1]["0"].ToString());
         }
 
         [Fact]
