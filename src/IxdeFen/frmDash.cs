@@ -234,7 +234,7 @@ namespace IxdeFen
       //setup com port and settings
       _sp = new SerialPort((String)e.Argument, 115200, Parity.None, 8, StopBits.One);
       _sp.Encoding = Encoding.GetEncoding(28591); // Latin-1, so the end mark goes out as bytes FC AD DE
-      _sp.NewLine = Encoding.ASCII.GetString(new byte[] { 0x90, 0xEB, 0xEB, 0x90 });
+      _sp.NewLine = Encoding.ASCII.GetString(PacketData._Header);
       _sp.Open();
 
       BackgroundWorker worker = sender as BackgroundWorker;

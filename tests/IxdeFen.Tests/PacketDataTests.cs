@@ -6,15 +6,13 @@ namespace IxdeFen.Tests
 {
     public class PacketDataTests
     {
-        static readonly byte[] Header = { 0x90, 0xEB, 0xEB, 0x90 };
-
         [Fact]
         public void TenHzPacketsCutAcrossChunksReachTheDash()
         {
             var stream = new List<byte>();
-            stream.AddRange(Header); stream.AddRange(new byte[] { 10, 42, 17 });
-            stream.AddRange(Header); stream.AddRange(new byte[] { 10, 55, 80 });
-            stream.AddRange(Header);
+            stream.AddRange(PacketData._Header); stream.AddRange(new byte[] { 10, 42, 17 });
+            stream.AddRange(PacketData._Header); stream.AddRange(new byte[] { 10, 55, 80 });
+            stream.AddRange(PacketData._Header);
             byte[] all = stream.ToArray();
 
             var pd = new PacketData();
@@ -40,9 +38,9 @@ namespace IxdeFen.Tests
             written.Pressure12 = 60;
             byte[] packed = written.getPackedTune();
 
-            var stream = new List<byte>(Header) { 0xFC };
+            var stream = new List<byte>(PacketData._Header) { 0xFC };
             stream.AddRange(packed.Take(255));
-            stream.AddRange(Header);
+            stream.AddRange(PacketData._Header);
             byte[] all = stream.ToArray();
 
             var pd = new PacketData();
