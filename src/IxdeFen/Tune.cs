@@ -571,21 +571,21 @@ namespace IxdeFen
             const double AuxMax = 5;
 
             int cntr = 1;
-            int bld = (int)Conv.ToUInt16(new byte[] { packedtune[cntr++], packedtune[cntr++] });
+            int bld = Conv.ToUInt16(new byte[] { packedtune[cntr++], packedtune[cntr++] });
             if (this.buildNum != bld) return "Software EEPROM build number " + buildNum + " expected. Controller EEPROM build number " + bld + " does not match. Read failed.";
 
-            dsrevpermile = (Int32)Conv.ToUInt16(new byte[] { packedtune[cntr++], packedtune[cntr++] });
+            dsrevpermile = Conv.ToUInt16(new byte[] { packedtune[cntr++], packedtune[cntr++] });
 
-            int packedTPSMin = (int)Conv.ToUInt16(new byte[] { packedtune[cntr++], packedtune[cntr++] });
+            int packedTPSMin = Conv.ToUInt16(new byte[] { packedtune[cntr++], packedtune[cntr++] });
             tpsMin = Math.Round(packedTPSMin * TPSMax / Min, 2);
 
-            int packedTPSMax = (int)Conv.ToUInt16(new byte[] { packedtune[cntr++], packedtune[cntr++] });
+            int packedTPSMax = Conv.ToUInt16(new byte[] { packedtune[cntr++], packedtune[cntr++] });
             tpsMax = Math.Round(packedTPSMax * 100 * (TPSMax / (Min - packedTPSMin)), 2);
 
-            int packedAUXMin = (int)Conv.ToUInt16(new byte[] { packedtune[cntr++], packedtune[cntr++] });
+            int packedAUXMin = Conv.ToUInt16(new byte[] { packedtune[cntr++], packedtune[cntr++] });
             auxMin = Math.Round(packedAUXMin * AuxMax / Min, 2);
 
-            int packedAUXMax = (int)Conv.ToUInt16(new byte[] { packedtune[cntr++], packedtune[cntr++] });
+            int packedAUXMax = Conv.ToUInt16(new byte[] { packedtune[cntr++], packedtune[cntr++] });
             auxMax = Math.Round(packedAUXMax * 100 * (AuxMax / (Min - packedAUXMin)), 2);
 
             TempRatio = packedtune[cntr++];

@@ -147,7 +147,7 @@ namespace IxdeFen
         {
           dlg.Filter = "Transmission Calibration|*.tnz";
           dlg.DefaultExt = "*.tnz";
-          dlg.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal).ToString();
+          dlg.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
           if (dlg.ShowDialog(this) == DialogResult.OK)
           {
             TuneData td = new TuneData();
@@ -173,7 +173,7 @@ namespace IxdeFen
         {
           dlg.Filter = "Transmission Calibration|*.tnz";
           dlg.DefaultExt = "*.tnz";
-          dlg.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal).ToString();
+          dlg.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
           if (dlg.ShowDialog(this) == DialogResult.OK)
           {
             _activeFileName = dlg.FileName;
