@@ -512,7 +512,7 @@ namespace IxdeFen
 
         public byte[] getPackedTune()
         {
-            const int Min = 1024;
+            const int AdcCounts = 1024;
             const double TPSMax = 5;
             const double AuxMax = 5;
 
@@ -526,19 +526,19 @@ namespace IxdeFen
             tune[cntr++] = (byte)(dsrevpermile & 255);
             tune[cntr++] = (byte)((dsrevpermile >> 8));
 
-            int packedTPSMin = Convert.ToUInt16((tpsMin / (TPSMax / Min)));
+            int packedTPSMin = Convert.ToUInt16((tpsMin / (TPSMax / AdcCounts)));
             tune[cntr++] = (byte)(packedTPSMin & 255);
             tune[cntr++] = (byte)((packedTPSMin >> 8) & 255);
 
-            int packedTPSMax = Convert.ToUInt16(Math.Floor(tpsMax / (TPSMax / (Min - packedTPSMin)) / 100));
+            int packedTPSMax = Convert.ToUInt16(Math.Floor(tpsMax / (TPSMax / (AdcCounts - packedTPSMin)) / 100));
             tune[cntr++] = (byte)(packedTPSMax & 255);
             tune[cntr++] = (byte)((packedTPSMax >> 8) & 255);
 
-            int packedAUXMin = Convert.ToUInt16((auxMin / (AuxMax / Min)));
+            int packedAUXMin = Convert.ToUInt16((auxMin / (AuxMax / AdcCounts)));
             tune[cntr++] = (byte)(packedAUXMin & 255);
             tune[cntr++] = (byte)((packedAUXMin >> 8) & 255);
 
-            int packedAuxMax = Convert.ToUInt16(Math.Floor(auxMax / (AuxMax / (Min - packedAUXMin)) / 100));
+            int packedAuxMax = Convert.ToUInt16(Math.Floor(auxMax / (AuxMax / (AdcCounts - packedAUXMin)) / 100));
             tune[cntr++] = (byte)(packedAuxMax & 255);
             tune[cntr++] = (byte)((packedAuxMax >> 8) & 255);
 
@@ -566,7 +566,7 @@ namespace IxdeFen
 
         public string UnpackTune(byte[] packedtune)
         {
-            const int Min = 1024;
+            const int AdcCounts = 1024;
             const double TPSMax = 5;
             const double AuxMax = 5;
 
@@ -577,16 +577,16 @@ namespace IxdeFen
             dsrevpermile = Conv.ToUInt16(new byte[] { packedtune[cntr++], packedtune[cntr++] });
 
             int packedTPSMin = Conv.ToUInt16(new byte[] { packedtune[cntr++], packedtune[cntr++] });
-            tpsMin = Math.Round(packedTPSMin * TPSMax / Min, 2);
+            tpsMin = Math.Round(packedTPSMin * TPSMax / AdcCounts, 2);
 
             int packedTPSMax = Conv.ToUInt16(new byte[] { packedtune[cntr++], packedtune[cntr++] });
-            tpsMax = Math.Round(packedTPSMax * 100 * (TPSMax / (Min - packedTPSMin)), 2);
+            tpsMax = Math.Round(packedTPSMax * 100 * (TPSMax / (AdcCounts - packedTPSMin)), 2);
 
             int packedAUXMin = Conv.ToUInt16(new byte[] { packedtune[cntr++], packedtune[cntr++] });
-            auxMin = Math.Round(packedAUXMin * AuxMax / Min, 2);
+            auxMin = Math.Round(packedAUXMin * AuxMax / AdcCounts, 2);
 
             int packedAUXMax = Conv.ToUInt16(new byte[] { packedtune[cntr++], packedtune[cntr++] });
-            auxMax = Math.Round(packedAUXMax * 100 * (AuxMax / (Min - packedAUXMin)), 2);
+            auxMax = Math.Round(packedAUXMax * 100 * (AuxMax / (AdcCounts - packedAUXMin)), 2);
 
             TempRatio = packedtune[cntr++];
             Pressure12 = packedtune[cntr++];
