@@ -70,8 +70,8 @@ namespace IxdeFen
         else
         {
           td.SaveData(_activeFileName);
-          IxdeFen.frmConfig config = new frmConfig(_activeFileName);
-          config.ShowDialog(this);
+          using (IxdeFen.frmConfig config = new frmConfig(_activeFileName))
+            config.ShowDialog(this);
         }
       }
       if (e.ProgressPercentage == 30)
@@ -92,7 +92,7 @@ namespace IxdeFen
       }
       catch (Exception ex)
       {
-        ex.ToString();
+        bgw.ReportProgress(30, @"Receiving data failed " + ex.Message);
       }
     }
 
@@ -135,8 +135,8 @@ namespace IxdeFen
 
     private void tsbDesign_Click(object sender, EventArgs e)
     {
-      IxdeFen.frmConfig design = new IxdeFen.frmConfig();
-      design.ShowDialog(this);
+      using (IxdeFen.frmConfig design = new IxdeFen.frmConfig())
+        design.ShowDialog(this);
     }
 
     private void tsbWrite_Click(object sender, EventArgs e)
@@ -208,7 +208,8 @@ namespace IxdeFen
       }
       catch (ManagementException ex)
       {
-        return "An error occurred while querying for WMI data: " + ex.Message;
+        MessageBox.Show("An error occurred while querying for WMI data: " + ex.Message, "Controller", MessageBoxButtons.OK);
+        return string.Empty;
       }
 
     }
@@ -238,72 +239,75 @@ namespace IxdeFen
       _sp.Open();
 
       BackgroundWorker worker = sender as BackgroundWorker;
-      while (!worker.CancellationPending)
+      try
       {
-        if (_sp.BytesToRead > 0) comPort_DataReceived(_sp, null);
-
-        //check for pending 10hz packets to display
-        if (_pd.TenHzPackets.Count >= 1)
+        while (!worker.CancellationPending)
         {
-          Packet10hz[] p  = new Packet10hz[_pd.TenHzPackets.Count];
-          _pd.TenHzPackets.CopyTo(p,0);
-          foreach (Packet10hz pkt in p)
+          if (_sp.BytesToRead > 0) comPort_DataReceived(_sp, null);
+
+          //check for pending 10hz packets to display
+          if (_pd.TenHzPackets.Count >= 1)
           {
-            worker.ReportProgress(10, pkt);
+            Packet10hz[] p  = new Packet10hz[_pd.TenHzPackets.Count];
+            _pd.TenHzPackets.CopyTo(p,0);
+            foreach (Packet10hz pkt in p)
+            {
+              worker.ReportProgress(10, pkt);
+            }
+            _pd.TenHzPackets.Clear();
           }
-          _pd.TenHzPackets.Clear();
-        }
 
-        //check downloaded tune
-        if (_pd.Tune.Count >= 1)
-        {
-          byte[] buffer = new byte[_pd.Tune[0].Length];
-          _pd.Tune[0].CopyTo(buffer,0);
-          worker.ReportProgress(20, buffer);
-          _pd.Tune.Clear();
-        }
+          //check downloaded tune
+          if (_pd.Tune.Count >= 1)
+          {
+            byte[] buffer = new byte[_pd.Tune[0].Length];
+            _pd.Tune[0].CopyTo(buffer,0);
+            worker.ReportProgress(20, buffer);
+            _pd.Tune.Clear();
+          }
 
 
-        if (readflash)
-        {
-          try
+          if (readflash)
+          {
+            try
+            {
+              _sp.DiscardOutBuffer();
+              _sp.DiscardInBuffer();
+              _sp.Write("^R");
+            }
+            finally { readflash = false; }
+          }
+          if (reset)
           {
             _sp.DiscardOutBuffer();
-            _sp.DiscardInBuffer();
-            _sp.Write("^R");
+            _sp.Write("^X");
+            bgw.CancelAsync();
+            reset = false;
           }
-          finally { readflash = false; }
-        }
-        if (reset)
-        {
-          _sp.DiscardOutBuffer();
-          _sp.Write("^X");
-          bgw.CancelAsync();
-          reset = false;
-        }
-        if (writeflash)
-        {
-          try
+          if (writeflash)
           {
-            //write the flash to the controller
-            _sp.DiscardOutBuffer();
-            _sp.Write("^S");
-            _sp.Write(_tuneRaw, 0, _tuneRaw.Length - 1);
-            _sp.Write("ü\u00ADÞ");
-            worker.ReportProgress(30, @"Successfully wrote calibration to controller. ");
+            try
+            {
+              //write the flash to the controller
+              _sp.DiscardOutBuffer();
+              _sp.Write("^S");
+              _sp.Write(_tuneRaw, 0, _tuneRaw.Length - 1);
+              _sp.Write("ü\u00ADÞ");
+              worker.ReportProgress(30, @"Successfully wrote calibration to controller. ");
+            }
+            catch (Exception ex)
+            {
+              worker.ReportProgress(30, @"Writing Tune Failed " + ex.Message);
+            }
+            finally { writeflash = false; }
           }
-          catch (ApplicationException ex)
-          {
-            worker.ReportProgress(30, @"Writing Tune Failed " + ex.Message);
-          }
-          finally { writeflash = false; }
-        }
-      } //end while
+        } //end while
 
-      //upon cancelation restore state for subsequent runs
-      _sp.DiscardInBuffer();
-      _sp.DiscardOutBuffer();
-      _sp.Close();
+        //upon cancelation restore state for subsequent runs
+        _sp.DiscardInBuffer();
+        _sp.DiscardOutBuffer();
+      }
+      finally { _sp.Close(); }
     }
 
     private void Start()
